@@ -1,4 +1,9 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using Telrelix.Installer;
+using Telrelix.Installer.Properties;
 using Xunit;
 
 namespace Telrelix.Tests;
@@ -23,5 +28,20 @@ public class InstallerTests
         FileLists.GetLauncherFiles().Clear();
         Assert.Equal(15, FileLists.GetInstallerFiles().Count);
         Assert.Equal(50, FileLists.GetLauncherFiles().Count);
+    }
+
+    private static string ResourcesFolder([CallerFilePath] string testFile = "") =>
+        Path.Combine(Path.GetDirectoryName(testFile), "..", "..", "001_Telrelix", "src", "Telrelix", "Installer", "Properties", "Resources");
+
+    [Fact]
+    public void EveryResourceHoldsTheBytesOfItsFile()
+    {
+        var paths = FileLists.GetInstallerFiles().Concat(FileLists.GetLauncherFiles())
+            .ToDictionary(file => file.name.Replace('-', '_'), file => file.path.Replace('\\', Path.DirectorySeparatorChar));
+        var properties = typeof(Resources).GetProperties(BindingFlags.Static | BindingFlags.NonPublic)
+            .Where(property => property.PropertyType == typeof(byte[])).ToList();
+        Assert.Equal(20, properties.Count);
+        foreach (var property in properties)
+            Assert.Equal(File.ReadAllBytes(Path.Combine(ResourcesFolder(), paths[property.Name])), (byte[])property.GetValue(null));
     }
 }
