@@ -27,7 +27,7 @@ internal class MainForm : Form
         MaximizeBox = false;
         Controls.Add(webView);
         FormHelper = new FormHelper(this, webView, webBrowsers);
-        Processor = new BaseProcessor(tokenSource.Token, webView);
+        Processor = new WindowProcessor(tokenSource.Token, webView, FormHelper);
         Load += MainForm_Load;
         SizeChanged += (sender, e) => FormHelper.SizeChanged();
         FormClosing += (sender, e) =>

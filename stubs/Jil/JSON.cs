@@ -35,6 +35,16 @@ namespace Jil
             return JsonConvert.SerializeObject(data, settings);
         }
 
+        public static dynamic DeserializeDynamic(string str)
+        {
+            return JsonConvert.DeserializeObject(str, settings);
+        }
+
+        public static object Deserialize(string text, Type type)
+        {
+            return JsonConvert.DeserializeObject(text, type, settings);
+        }
+
         private class DirectiveResolver : DefaultContractResolver
         {
             protected override JsonProperty CreateProperty(MemberInfo member, MemberSerialization memberSerialization)
