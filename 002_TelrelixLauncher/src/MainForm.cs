@@ -54,8 +54,7 @@ internal class MainForm : Form
 
     protected override void WndProc(ref Message m)
     {
-        // The whole window is client area: the web UI draws its own title bar, and FormHelper
-        // hit-tests the border strips around the web view for resizing.
+        // The whole window is client area: the web UI draws its own title bar and frame.
         if (m.Msg == WM_NCCALCSIZE && m.WParam != IntPtr.Zero) return;
         base.WndProc(ref m);
         if (m.Msg == WM_NCHITTEST)
