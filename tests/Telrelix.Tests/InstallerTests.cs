@@ -31,7 +31,7 @@ public class InstallerTests
     }
 
     private static string ResourcesFolder([CallerFilePath] string testFile = "") =>
-        Path.Combine(Path.GetDirectoryName(testFile), "..", "..", "001_Telrelix", "src", "Telrelix", "Installer", "Properties", "Resources");
+        Path.Combine(Path.GetDirectoryName(testFile), "..", "..", "src", "Telrelix", "Installer", "Properties", "Resources");
 
     [Fact]
     public void EveryResourceHoldsTheBytesOfItsFile()
