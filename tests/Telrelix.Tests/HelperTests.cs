@@ -16,7 +16,7 @@ public class HelperTests
         var game = new GameInfo
         {
             CoreId = 3,
-            PathchURL = "http://patch",
+            PatchURL = "http://patch",
             InstallPath = @"C:\Games",
             Components = new List<ThirdPartyComponent> { new() { OsVersions = "10", InstallPath = "dx" } }
         };

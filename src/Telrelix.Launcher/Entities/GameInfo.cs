@@ -19,7 +19,7 @@ namespace Telrelix.Launcher.Entities
         public GameStatus Status { get; set; }
 
         [Jil.JilDirective(Ignore = true)]
-        public string StatusName { get { return EnumHepler.GetDisplayName(Status); } }
+        public string StatusName { get { return EnumHelper.GetDisplayName(Status); } }
 
         [Jil.JilDirective(Ignore = true)]
         public string InstallPath { get; set; }
@@ -63,11 +63,8 @@ namespace Telrelix.Launcher.Entities
         [Jil.JilDirective("downloadSize")]
         public long DownloadSize { get; set; }
 
-        /// <summary>
-        /// The property name differs in spelling from the JSON key, which is "patchURL".
-        /// </summary>
         [Jil.JilDirective("patchURL")]
-        public string PathchURL { get; set; }
+        public string PatchURL { get; set; }
 
         [Jil.JilDirective("gameURL")]
         public string GameURL { get; set; }

@@ -208,12 +208,12 @@ internal class FormHelper
                 Size defaultSize = isResizable ? new Size(1285, 805) : new Size(615, 760);
                 // An empty stored size means none was saved, so the default is used.
                 Size currentSize = isResizable && Settings.Default.Size != new Size() ? Settings.Default.Size : defaultSize;
-                Size minumumSize = isResizable ? new Size(1025, 655) : defaultSize;
+                Size minimumSize = isResizable ? new Size(1025, 655) : defaultSize;
                 // An empty maximum size means no upper limit in Windows Forms.
                 Size maximumSize = isResizable ? new Size() : defaultSize;
                 Point formCenterLocation = GetFormCenterLocation();
                 // Limits are set before the size so the new size is clamped to the new range.
-                Form.MinimumSize = minumumSize;
+                Form.MinimumSize = minimumSize;
                 Form.MaximumSize = maximumSize;
                 Form.Size = currentSize;
                 // A fixed-size window cannot stay maximized; a minimized one is left minimized.

@@ -5,7 +5,7 @@ using System.Reflection;
 
 namespace Telrelix.Launcher.Helpers;
 
-public static class EnumHepler
+public static class EnumHelper
 {
     /// <summary>
     /// Returns null when the member has no DisplayAttribute; First throws when the value is not a
