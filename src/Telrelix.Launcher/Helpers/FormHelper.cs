@@ -23,14 +23,14 @@ internal class FormHelper
     private FormWindowState lastFormState;
 
     private const int LEFT_MARGIN = 2, RIGHT_MARGIN = 3, TOP_MARGIN = 2, BOTTOM_MARGIN = 3;
-    private nint HT_LEFT = (nint)10;
-    private nint HT_RIGHT = (nint)11;
-    private nint HT_TOP = (nint)12;
-    private nint HT_TOP_LEFT = (nint)13;
-    private nint HT_TOP_RIGHT = (nint)14;
-    private nint HT_BOTTOM = (nint)15;
-    private nint HT_BOTTOM_LEFT = (nint)16;
-    private nint HT_BOTTOM_RIGHT = (nint)17;
+    private nint HT_LEFT = 10;
+    private nint HT_RIGHT = 11;
+    private nint HT_TOP = 12;
+    private nint HT_TOP_LEFT = 13;
+    private nint HT_TOP_RIGHT = 14;
+    private nint HT_BOTTOM = 15;
+    private nint HT_BOTTOM_LEFT = 16;
+    private nint HT_BOTTOM_RIGHT = 17;
 
     internal FormHelper(Form form, WebView2 webView, List<WebBrowser> webBrowsers)
     {
@@ -59,7 +59,7 @@ internal class FormHelper
         }
         // Zero is returned both when the window is fixed-size and when the cursor lies inside the
         // margins.
-        return (nint)0;
+        return 0;
     }
 
     internal void InitializeWindow()
@@ -252,8 +252,7 @@ internal class FormHelper
     public void ShowToFront(nint window)
     {
         logger.Trace(lastFormState);
-        // 3 and 1 are the ShowWindow commands named in the trailing comment.
-        WinApiFunctions.ShowWindow(window, lastFormState == FormWindowState.Maximized ? 3 : 1); // SW_MAXIMIZE : SW_SHOWNORMAL
+        WinApiFunctions.ShowWindow(window, lastFormState == FormWindowState.Maximized ? WinApiFunctions.SW_SHOWMAXIMIZED : WinApiFunctions.SW_SHOWNORMAL);
         WinApiFunctions.SetForegroundWindow(window);
     }
 }
