@@ -1,6 +1,7 @@
-/* Stand-in for Windows' user32.dll, which these machines lack: the seven functions that the two
-   WinApiFunctions classes import, with no window manager behind them. RegisterWindowMessage gives
-   the same id in 0xC000-0xFFFF for the same string in every process; the others answer success. */
+/* Stand-in for Windows' user32.dll, which these machines lack: the six functions that the launcher
+   calls through the two WinApiFunctions classes, with no window manager behind them.
+   RegisterWindowMessage gives the same id in 0xC000-0xFFFF for the same string in every process;
+   the others answer success. */
 #include <stdint.h>
 
 int RegisterWindowMessage(const char *message)
@@ -16,8 +17,6 @@ int SendMessage(void *window, int message, int wParam, int lParam) { return 0; }
 int PostMessage(void *window, int message, intptr_t wParam, intptr_t lParam) { return 1; }
 
 int ReleaseCapture(void) { return 1; }
-
-unsigned int GetDoubleClickTime(void) { return 500; }
 
 int ShowWindow(void *window, int command) { return 1; }
 
